@@ -50,6 +50,7 @@ namespace AssassinMod.SkillStates
 
         public override void OnExit()
         {
+			this.animator.SetBool("attacking", false);
 			base.OnExit();
         }
 

@@ -25,9 +25,9 @@ namespace UnityEngine
 		public bool hasAuthority = true;
 	}
 
-	public class Animator
+	public class Animator : Dictionary<string, bool>
 	{
-		public void SetBool(string name, bool value) { }
+		public void SetBool(string name, bool value) => this[name] = value;
 		public void SetFloat(string name, float value) { }
 	}
 }
@@ -37,7 +37,6 @@ namespace RoR2
 	public class CharacterBody
 	{
 		public float damage;
-		public GameObject gameObject = new GameObject();
 		public void SetAimTimer(float duration) { }
 	}
 
@@ -80,7 +79,7 @@ namespace EntityStates
 	{
 		public EntityStateMachine outer = new EntityStateMachine();
 		public CharacterBody characterBody = new CharacterBody();
-		public GameObject gameObject => characterBody.gameObject;
+		public GameObject gameObject = new GameObject();
 		public bool isAuthority => Util.HasEffectiveAuthority(gameObject);
 		public float fixedAge, attackSpeedStat = 1f, bloom, minSpread, maxSpread;
 		public Ray aim;

@@ -24,6 +24,7 @@ public class ThrowPoisonSpamTests
 			state.FixedUpdate();
 		}
 		state.OnExit();
+		Assert.IsFalse(state.modelAnimator["attacking"]);
 		Assert.AreEqual(authority, state.outer.inMainState);
 		Assert.AreEqual(authority ? 0.6 : 1.0, state.fixedAge, 0.021);
 		Assert.HasCount(authority ? 5 : 0, fired);
